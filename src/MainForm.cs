@@ -208,6 +208,18 @@ namespace minoTec
             txtError.Text = errorMessage;
         }
 
+        /// <summary>
+        /// Mono's shell execute on Linux finds xdg-open but never starts it for a file that is not
+        /// executable, so there xdg-open is started directly.
+        /// </summary>
+        static void OpenWithDefaultApplication(string filePath)
+        {
+            if (Environment.OSVersion.Platform == PlatformID.Unix)
+                Process.Start("xdg-open", "\"" + filePath + "\"");
+            else
+                Process.Start(filePath);
+        }
+
         void SetOK(string text)
         {
             txtError.ForeColor = System.Drawing.Color.ForestGreen;
@@ -485,7 +497,7 @@ namespace minoTec
                 // RawBytes is used because the PDF is binary and Content would decode it as text.
                 File.WriteAllBytes(filePath, response.RawBytes);
                 // Starting a file path opens it with the application associated with .pdf.
-                Process.Start(filePath);
+                OpenWithDefaultApplication(filePath);
             }
             catch (Exception ex)
             {
@@ -681,7 +693,7 @@ namespace minoTec
                     txtAllSteps.AppendText("Opening PDF in default application...\r\n");
 
                     // Open
-                    Process.Start(filePath);
+                    OpenWithDefaultApplication(filePath);
                 }
                 else
                 {
