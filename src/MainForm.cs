@@ -578,10 +578,10 @@ namespace minoTec
                 RestRequest request;
                 IRestResponse response;
 
-                // No /schedule call follows, so the polling loop below ends only if the server
-                // starts the job on its own after the upload.
+                // No /schedule call follows: Autostart asks the server to start the job after the upload.
                 OcrJob ocrJob = new OcrJob { 
                     Descr="All steps - " + fileName,
+                    Autostart = true,
                     Deskew=true,
                     RemoveHolePunch = true,
                     AutoOrientation = true,
@@ -633,9 +633,7 @@ namespace minoTec
 
                 System.Threading.Thread.Sleep(1000);
 
-                // The loop ends only when a final status comes back. A non-OK response or a
-                // still-running status is retried every second with no upper bound, and the whole
-                // loop runs on the UI thread.
+                // The loop ends when a final status comes back; a non-OK response ends the run.
                 while (true)
                 {
                     request = new RestRequest($"/info/{ocrJob.Id}", Method.GET);
@@ -652,6 +650,8 @@ namespace minoTec
                             break;
                         }
                     }
+                    else
+                        throw new Exception("Failed to get the job info.\r\n" + response.StatusDescription + "\r\n" + response.Content);
 
                     // Processing not finished yet. Check again after 1 sec.
                     System.Threading.Thread.Sleep(1000);

@@ -233,6 +233,23 @@ namespace minoTec.Tests
             Assert.Contains("Number of processed pages: 1.\r\nSeconds / page: ", steps);
             Assert.EndsWith("Saving file...\r\nOpening PDF in default application...\r\n", steps);
             Assert.StartsWith("%PDF", File.ReadAllText(pdf));
+
+            // An error from /info ends the run; the stand-in would answer the polls after it.
+            using (var info = new HttpListener())
+            {
+                info.Prefixes.Add(url + "/info/");
+                info.Start();
+                info.BeginGetContext(result =>
+                {
+                    var context = info.EndGetContext(result);
+                    context.Response.StatusCode = 500;
+                    context.Response.Close();
+                    info.Stop();
+                }, null);
+                Click("btnAllSteps", Choose(Image));
+            }
+            AssertError("Failed to get the job info.\r\nInternal Server Error\r\n\r\n");
+            Assert.DoesNotContain("Job status", Get<TextBox>("txtAllSteps").Text);
         }
 
         [Fact]
