@@ -122,7 +122,7 @@ namespace minoTec
         {
             try
             {
-                var REST = new RestClient(baseURL.TrimEnd('/') + "/" + "test");
+                var REST = new RestClient(baseURL.TrimEnd('/') + "/test");
                 var request = new RestRequest(Method.GET);
 
                 if (authRequired)
@@ -182,8 +182,7 @@ namespace minoTec
 
         void GetInfoAsync()
         {
-            EventHandler getInfoHandler = new EventHandler(GetInfo);
-            this.BeginInvoke(getInfoHandler);
+            this.BeginInvoke(new EventHandler(GetInfo));
         }
 
         /// <summary>
