@@ -157,7 +157,7 @@ namespace minoTec
             {
                 var REST = this.REST("/version");
                 // disable timeout
-                REST.Timeout = -1;
+                REST.Timeout = System.Threading.Timeout.Infinite;
                 var request = new RestRequest(Method.GET);
                 IRestResponse response = REST.Execute(request);
 
@@ -235,7 +235,7 @@ namespace minoTec
             {
                 var REST = this.REST("/create");
                 // disable timeout
-                REST.Timeout = -1;
+                REST.Timeout = System.Threading.Timeout.Infinite;
 
                 var request = new RestRequest(Method.POST);
 
@@ -287,7 +287,7 @@ namespace minoTec
 
                 var REST = this.REST("/setoptions/" + this.CurrentJobId.ToString());
                 // disable timeout
-                REST.Timeout = -1;
+                REST.Timeout = System.Threading.Timeout.Infinite;
                 var request = new RestRequest(Method.POST);
 
                 // The text box was filled from the /create response, so it already contains the Id
@@ -346,7 +346,7 @@ namespace minoTec
 
                 var REST = this.REST("/uploadext/" + this.CurrentJobId.ToString() + "/" + ext);
                 // disable timeout
-                REST.Timeout = -1;
+                REST.Timeout = System.Threading.Timeout.Infinite;
                 var request = new RestRequest(Method.POST);
 
                 // The upload callback reads the stream while Execute sends the request, so Execute
@@ -404,7 +404,7 @@ namespace minoTec
 
                 var REST = this.REST("/schedule/" + this.CurrentJobId.ToString());
                 // disable timeout
-                REST.Timeout = -1;
+                REST.Timeout = System.Threading.Timeout.Infinite;
 
                 var request = new RestRequest(Method.POST);
                 IRestResponse response = REST.Execute(request);
@@ -436,7 +436,7 @@ namespace minoTec
 
                 var REST = this.REST("/info/" + this.CurrentJobId.ToString());
                 // disable timeout
-                REST.Timeout = -1;
+                REST.Timeout = System.Threading.Timeout.Infinite;
 
                 var request = new RestRequest(Method.GET);
                 IRestResponse response = REST.Execute(request);
@@ -480,7 +480,7 @@ namespace minoTec
 
                 var REST = this.REST("/download/" + this.CurrentJobId.ToString() + "/pdf");
                 // disable timeout
-                REST.Timeout = -1;
+                REST.Timeout = System.Threading.Timeout.Infinite;
 
                 var request = new RestRequest(Method.GET);
                 IRestResponse response = REST.Execute(request);
